@@ -757,8 +757,13 @@ namespace WeatherForecast
 
 		private void UserRegistration_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// Closing this form ends the whole application.
-			System.Windows.Forms.Application.Exit();
+			// Closing this form ends the whole application, once: Application.Exit() raises
+			// Closing again on every open form.
+			if(Program.exiting == false)
+			{
+				Program.exiting = true;
+				System.Windows.Forms.Application.Exit();
+			}
 		}
 	}
 }
