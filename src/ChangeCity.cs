@@ -259,7 +259,7 @@ public void ChangeCityQuery()
 					File.Copy("\\Windows\\mm2\\Weather\\Wather_Second.txt", "\\Windows\\mm2\\Weather\\Copied.txt", true);
 					city = TextBox1.Text;
 						string twentyUrl = Program.url + "/wather.asp";
-						string twentyq = "?imeiNo=" + Program.imeis + "&imsiNo=" + Program.imsis + "&city=" + city;
+						string twentyq = "?imeiNo=" + Program.imeis + "&imsiNo=" + Program.imsis + "&city=" + Uri.EscapeDataString(city);
 						twentyUrl = twentyUrl + twentyq;
 	 	try
 	 	{
@@ -291,7 +291,7 @@ public void ChangeCityQuery()
 							expi = "true";
 					  			string cchange;
 					  			cchange = "\\Windows\\mm2\\Weather\\Wather_Second.txt";
-							FileStream changecity = new FileStream(cchange, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+							FileStream changecity = new FileStream(cchange, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
 					  			StreamWriter usrch = new StreamWriter(changecity);
 							usrch.WriteLine(ect);
 							usrch.Close();
@@ -388,6 +388,10 @@ public void ChangeCityQuery()
 							break;
 					}
 					break;
+				default:
+					chc = false;
+					MessageBox.Show(we.Message, "Error");
+					break;
 			} 
 	 }
 	}
@@ -447,7 +451,7 @@ public void CreateAdBar() {
 					string ntext;
 					ntext = Strings.Mid(t, index3, index4 - index3);
 					label1.Text = ntext;
-					FileStream fss = new FileStream("\\Windows\\mm2\\Weather\\Navigation\\usrnotify.txt", FileMode.OpenOrCreate, FileAccess.Write, FileShare.Read);
+					FileStream fss = new FileStream("\\Windows\\mm2\\Weather\\Navigation\\usrnotify.txt", FileMode.Create, FileAccess.Write, FileShare.Read);
 					StreamWriter ssw = new StreamWriter(fss);	
 					ssw.WriteLine(ntext);
 					ssw.Close();

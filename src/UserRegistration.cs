@@ -219,13 +219,13 @@ namespace WeatherForecast
 			string url = Program.url + "/rmobile.asp";
 			string mob = "?ImeiNo=" + Program.imeis;
 			string imsino = "&ImsiNo=" + Program.imsis;
-			string fname = "&FirstName=" + textBox1.Text;
-			string email = "&EmailAddress=" + textBox5.Text;
+			string fname = "&FirstName=" + Uri.EscapeDataString(textBox1.Text);
+			string email = "&EmailAddress=" + Uri.EscapeDataString(textBox5.Text);
 			string cntry = "&Country=" + country;
 			string wm = "&wm=wm";
 			string oject = "&Object=Weather";
 
-			// The parameters are joined in this fixed order, and field values go in as typed.
+			// The parameters are joined in this fixed order, and the typed fields go in escaped.
 			conurl = url + mob + imsino + fname + email + cntry + wm + oject;
 
 			try
@@ -251,7 +251,7 @@ namespace WeatherForecast
 						string rsource = readStream.ReadToEnd();
 						string csvPath = @"\Windows\mm2\Weather\Navigation\registered.txt";
 						// The reply is written as UTF-8 text with a trailing line break.
-						FileStream downloadedLocalFile = new FileStream(csvPath, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None);
+						FileStream downloadedLocalFile = new FileStream(csvPath, FileMode.Create, FileAccess.Write, FileShare.None);
 						StreamWriter str = new StreamWriter(downloadedLocalFile);
 						str.WriteLine(rsource);
 
@@ -275,10 +275,14 @@ namespace WeatherForecast
 				// "0".
 				index1 = index1 + 11;
 				index2 = input.IndexOf("</Response>");
-				string result = Microsoft.VisualBasic.Strings.Mid(input , index1, (index2 + 1) - index1);
+				string result = "Unable to read response content.";
+				if(index1 > 10 && (index2 + 1) - index1 >= 0)
+				{
+					result = Microsoft.VisualBasic.Strings.Mid(input , index1, (index2 + 1) - index1);
+				}
 
-				// "0" means registration succeeded. Any other content is shown to the user as the
-				// server's message.
+				// "0" means registration succeeded. Any other content, or the line above where the
+				// reply holds no Response, is shown to the user as the server's message.
 				if(result == "0")
 				{
 					Cursor.Current = Cursors.WaitCursor;
@@ -314,8 +318,7 @@ namespace WeatherForecast
 							break;
 					}
 				}
-				// Other WebException statuses end without any message.
-				if(WebExp.Status == WebExceptionStatus.ReceiveFailure)
+				else if(WebExp.Status == WebExceptionStatus.ReceiveFailure)
 				{
 					DialogResult resultrec;
 					resultrec = MessageBox.Show("Remote Server did not respond. Retry now?", "Error", MessageBoxButtons.RetryCancel, MessageBoxIcon.Question ,MessageBoxDefaultButton.Button1);
@@ -327,6 +330,11 @@ namespace WeatherForecast
 						case DialogResult.Cancel:
 							break;
 					}
+				}
+				else
+				{
+					// Any other failure, such as a refused connection or an error status.
+					MessageBox.Show(WebExp.Message, "Error");
 				}
 			}
 			Ureg = true;
@@ -384,7 +392,7 @@ namespace WeatherForecast
 						{
 							idus = idus + 18;
 							string usrnotify = Microsoft.VisualBasic.Strings.Mid(input , idus ,idue - idus);
-							FileStream filestream5 = new FileStream(@"\Windows\mm2\Weather\Navigation\usrnotify.txt", FileMode.OpenOrCreate,FileAccess.Write, FileShare.Read);
+							FileStream filestream5 = new FileStream(@"\Windows\mm2\Weather\Navigation\usrnotify.txt", FileMode.Create,FileAccess.Write, FileShare.Read);
 							StreamWriter streamwriter5 = new StreamWriter(filestream5);
 							streamwriter5.WriteLine(usrnotify);
 							streamwriter5.Close();
@@ -584,7 +592,13 @@ namespace WeatherForecast
 				{//320x320
 					Bitmap img =
 						new Bitmap(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.regis-320X250.jpg"));
+					// The picture that this layout replaces is freed.
+					Image old = pictureBox1.Image;
 					pictureBox1.Image = img;
+					if(old != null)
+					{
+						old.Dispose();
+					}
 						
 					pictureBox1.Location = new System.Drawing.Point(0, 0);
 					pictureBox1.Size = new System.Drawing.Size(320, 250);
@@ -621,7 +635,13 @@ namespace WeatherForecast
 				{//240x240
 					Bitmap img =
 						new Bitmap(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.regis-240X188.jpg"));
+					// The picture that this layout replaces is freed.
+					Image old = pictureBox1.Image;
 					pictureBox1.Image = img;
+					if(old != null)
+					{
+						old.Dispose();
+					}
 						
 					pictureBox1.Location = new System.Drawing.Point(0, 0);
 					pictureBox1.Size = new System.Drawing.Size(240, 188);

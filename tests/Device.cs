@@ -75,8 +75,14 @@ namespace WeatherForecast.Tests
                 }
             };
             timer.Start();
-            action();
-            timer.Dispose();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
             return text;
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,6 +60,36 @@ namespace WeatherForecast.Tests
             Assert.NotNull(Device.Shown<UserRegistration>());
         }
 
+        [Fact]
+        public void RegisterShowsErrorWhenServiceIsDown()
+        {
+            Device.Reset(Pune);
+            service.Close();
+            Assert.NotNull(Register("Johnny", "johnny@example.com"));
+            Assert.NotNull(Device.Shown<UserRegistration>());
+        }
+
+        [Fact]
+        public void RegisterShowsErrorForReplyWithoutResponse()
+        {
+            Device.Reset(Pune);
+            service.Close();
+            HttpListener page = new HttpListener();
+            page.Prefixes.Add(Program.url + "/");
+            page.Start();
+            page.BeginGetContext(delegate (IAsyncResult result)
+            {
+                HttpListenerResponse response = page.EndGetContext(result).Response;
+                byte[] body = Encoding.UTF8.GetBytes("<html><body>Service Unavailable</body></html>");
+                response.OutputStream.Write(body, 0, body.Length);
+                response.Close();
+            }, null);
+
+            Assert.Equal("Unable to read response content.", Register("Johnny", "johnny@example.com"));
+            Assert.NotNull(Device.Shown<UserRegistration>());
+            page.Close();
+        }
+
         static ChangeCity Query(string city, out string message)
         {
             ChangeCity change = new ChangeCity();
@@ -92,6 +123,19 @@ namespace WeatherForecast.Tests
             ChangeCity change = Query(city, out message);
 
             Assert.Equal(expected, message);
+            Assert.False(change.IsDisposed);
+            Assert.Equal(Pune, File.ReadAllText(Device.Dir + "Wather_Second.txt"));
+        }
+
+        [Fact]
+        public void ChangeCityShowsErrorWhenServiceIsDown()
+        {
+            Device.Reset(Pune);
+            service.Close();
+            string message;
+            ChangeCity change = Query("London", out message);
+
+            Assert.NotNull(message);
             Assert.False(change.IsDisposed);
             Assert.Equal(Pune, File.ReadAllText(Device.Dir + "Wather_Second.txt"));
         }
