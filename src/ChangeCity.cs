@@ -51,7 +51,7 @@ public ChangeCity() {
 
 }
 
-public void ThreadTask()
+public void ShowTopBar()
 {
 				if(File.Exists("\\Windows\\mm2\\Weather\\Navigation\\TOPBAR.txt"))
 				{
@@ -125,7 +125,7 @@ public void ThreadTask()
 }
 
 private void ChangeCity_Load(object sender, EventArgs e) {
-			ThreadTask();
+			ShowTopBar();
 			textBox2.Hide();
 			pictureBox4.Hide();
 			inputPanel1.Enabled = true;
