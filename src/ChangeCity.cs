@@ -19,7 +19,8 @@ public class ChangeCity : System.Windows.Forms.Form {
 		public static int index4 = 0;
 		public static int index5 = 0;
 		public static int index6 = 0;
-        public static int ee = 0;
+        // Arrow-key focus position: 0 the city box, 1 the query button.
+        public static int focus = 0;
 		public static string ss = null;
 		public static string t = null;
 		private StreamReader sr;
@@ -145,9 +146,9 @@ public void scrolltext() {
 
 private void ChangeCity_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
       	if(e.KeyCode == System.Windows.Forms.Keys.Up) {
-       		switch(ee) {
+       		switch(focus) {
         			case 0:
-             				ee = 0;
+             				focus = 0;
              				break;
         			case 1:
              				TextBox1.Text = textBox2.Text;
@@ -156,27 +157,27 @@ private void ChangeCity_KeyDown(object sender, System.Windows.Forms.KeyEventArgs
              				textBox2.Hide();
              				pictureBox4.Hide();
              				pictureBox6.Show();
-             				ee = 0;
+             				focus = 0;
              				break;
         		}
       		}
       	if(e.KeyCode == System.Windows.Forms.Keys.Down) {
-			switch(ee) {
+			switch(focus) {
 				case 0:
 					textBox2.Text = TextBox1.Text;
 					TextBox1.Hide();
 					textBox2.Show();
 					if(TextBox1.Text == "") {
 						MessageBox.Show("Enter city name");
-						ee = 0;
+						focus = 0;
 					} else {
 						pictureBox6.Hide();
 						pictureBox4.Show();
-						ee = 1;
+						focus = 1;
 					}
 					break;
 				case 1:
-					ee = 1;
+					focus = 1;
 					break;
 				}
       		}
@@ -223,7 +224,7 @@ private void pictureBox6_Click(object sender, System.EventArgs e) {
 			inputPanel1.Enabled = false;
 			if(TextBox1.Text == "") {
 				System.Windows.Forms.MessageBox.Show("Enter city name");
-				ee = 0;
+				focus = 0;
 				TextBox1.Focus();
 			} else {
                 textBox2.Text = TextBox1.Text;
@@ -238,7 +239,7 @@ private void pictureBox4_Click(object sender, System.EventArgs e) {
 			inputPanel1.Enabled = false;
 			if(TextBox1.Text == "") {
 				MessageBox.Show("Enter city name");
-				ee = 0;
+				focus = 0;
 				TextBox1.Focus();
 			} else {
 				textBox2.Text = TextBox1.Text;
@@ -258,12 +259,12 @@ public void ChangeCityQuery()
 	{
 					File.Copy("\\Windows\\mm2\\Weather\\Wather_Second.txt", "\\Windows\\mm2\\Weather\\Copied.txt", true);
 					city = TextBox1.Text;
-						string twentyUrl = Program.url + "/wather.asp";
-						string twentyq = "?imeiNo=" + Program.imeis + "&imsiNo=" + Program.imsis + "&city=" + Uri.EscapeDataString(city);
-						twentyUrl = twentyUrl + twentyq;
+						string url = Program.url + "/wather.asp";
+						string query = "?imeiNo=" + Program.imeis + "&imsiNo=" + Program.imsis + "&city=" + Uri.EscapeDataString(city);
+						url = url + query;
 	 	try
 	 	{
-				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(twentyUrl);
+				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 				HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 			
 	    		switch (response.StatusCode)
@@ -272,11 +273,11 @@ public void ChangeCityQuery()
 	    				Stream receiveStream = response.GetResponseStream();	
 	    				Encoding encode = System.Text.Encoding.GetEncoding("utf-8");
 	    				StreamReader readStream = new StreamReader(receiveStream, encode);
-						string ect;
-						ect = readStream.ReadToEnd();
-						if(ect.IndexOf("<error>") != -1 && ect.IndexOf("</error>") != -1)
+						string reply;
+						reply = readStream.ReadToEnd();
+						if(reply.IndexOf("<error>") != -1 && reply.IndexOf("</error>") != -1)
 						{
-							t = ect;
+							t = reply;
 							index1 = t.IndexOf("<error>");
 							index1 = index1 + 8;
 							index2 = t.IndexOf("</error>");
@@ -293,7 +294,7 @@ public void ChangeCityQuery()
 					  			cchange = "\\Windows\\mm2\\Weather\\Wather_Second.txt";
 							FileStream changecity = new FileStream(cchange, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
 					  			StreamWriter usrch = new StreamWriter(changecity);
-							usrch.WriteLine(ect);
+							usrch.WriteLine(reply);
 							usrch.Close();
 							changecity.Close();
 						}
@@ -505,7 +506,7 @@ private void textBox2_GotFocus(object sender, System.EventArgs e) {
 			this.TextBox1.Focus();
 			pictureBox6.Show();
 			pictureBox4.Hide();
-			ee = 0;	
+			focus = 0;	
 }
 
 private void ChangeCity_Resize(object sender, System.EventArgs e) {
@@ -517,8 +518,8 @@ private void ChangeCity_Resize(object sender, System.EventArgs e) {
 					{
 						landscape = true;
 						portrait = false;
-						Bitmap strcl = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.landscape-Enter-city.jpg"));
-						this.pictureBox1.Image = strcl;
+						Bitmap background = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.landscape-Enter-city.jpg"));
+						this.pictureBox1.Image = background;
 						this.pictureBox1.Location = new System.Drawing.Point(0, 0);
 						this.pictureBox1.Size = new System.Drawing.Size(320, 188);
 						this.TextBox1.Location = new System.Drawing.Point(75, 115);
@@ -529,13 +530,13 @@ private void ChangeCity_Resize(object sender, System.EventArgs e) {
 						this.textBox2.Name = "textBox2";
 						this.textBox2.Size = new System.Drawing.Size(159, 19);
 						this.textBox2.TabIndex = 2;
-						Bitmap grdbhnext = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.landscape-change-city-selection.jpg"));
-						this.pictureBox4.Image = grdbhnext;
+						Bitmap selection = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.landscape-change-city-selection.jpg"));
+						this.pictureBox4.Image = selection;
 						this.pictureBox4.Location = new System.Drawing.Point(143, 150);
 						this.pictureBox4.Name = "pictureBox4";
 						this.pictureBox4.Size = new System.Drawing.Size(93, 20);
-						Bitmap grdnext = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.landscapechange-city-button.jpg"));
-						this.pictureBox6.Image = grdnext;
+						Bitmap button = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.landscapechange-city-button.jpg"));
+						this.pictureBox6.Image = button;
 						this.pictureBox6.Location = new System.Drawing.Point(143, 150);
 						this.pictureBox6.Name = "pictureBox6";
 						this.pictureBox6.Size = new System.Drawing.Size(93, 20);
@@ -568,8 +569,8 @@ private void ChangeCity_Resize(object sender, System.EventArgs e) {
 						{
 							landscape = true;
 							portrait = false;
-							Bitmap strcl = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.enter-city640X480.jpg"));
-							this.pictureBox1.Image = strcl;
+							Bitmap background = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.enter-city640X480.jpg"));
+							this.pictureBox1.Image = background;
 							this.pictureBox1.Location = new System.Drawing.Point(0, 0);
 							this.pictureBox1.Size = new System.Drawing.Size(640, 376);
 							this.TextBox1.Location = new System.Drawing.Point(163, 196);
@@ -580,13 +581,13 @@ private void ChangeCity_Resize(object sender, System.EventArgs e) {
 						this.textBox2.Name = "textBox2";
 						this.textBox2.Size = new System.Drawing.Size(315, 38);
 						this.textBox2.TabIndex = 2;
-							Bitmap grdbhnext = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.selectionNext640x480.jpg"));
-							this.pictureBox4.Image = grdbhnext;
+							Bitmap selection = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.selectionNext640x480.jpg"));
+							this.pictureBox4.Image = selection;
 							this.pictureBox4.Location = new System.Drawing.Point(344, 251);
 							this.pictureBox4.Name = "pictureBox4";
 							this.pictureBox4.Size = new System.Drawing.Size(133, 28);
-							Bitmap grdnext = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.selectionNext640x480ws.jpg"));
-							this.pictureBox6.Image = grdnext;
+							Bitmap button = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.selectionNext640x480ws.jpg"));
+							this.pictureBox6.Image = button;
 							this.pictureBox6.Location = new System.Drawing.Point(344, 251);
 							this.pictureBox6.Name = "pictureBox6";
 							this.pictureBox6.Size = new System.Drawing.Size(133, 28);
@@ -619,17 +620,17 @@ private void ChangeCity_Resize(object sender, System.EventArgs e) {
 						{
 							portrait = true;
 							landscape = false;
-  							Bitmap strcl = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.portrait-weather-entercity.jpg"));
-							this.pictureBox1.Image = strcl;
+  							Bitmap background = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.portrait-weather-entercity.jpg"));
+							this.pictureBox1.Image = background;
 							this.pictureBox1.Location = new System.Drawing.Point(0, 0);
 							this.pictureBox1.Size = new System.Drawing.Size(240, 268);
-							Bitmap grdbhnext = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.portrait-weather-selection_.jpg"));
-							this.pictureBox4.Image = grdbhnext;
+							Bitmap selection = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.portrait-weather-selection_.jpg"));
+							this.pictureBox4.Image = selection;
 							this.pictureBox4.Location = new System.Drawing.Point(105, 169);
 							this.pictureBox4.Name = "pictureBox4";
 							this.pictureBox4.Size = new System.Drawing.Size(93, 20);
-							Bitmap grdnext = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.portrait-weather-button_07.jpg"));
-							this.pictureBox6.Image = grdnext;
+							Bitmap button = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.portrait-weather-button_07.jpg"));
+							this.pictureBox6.Image = button;
 							this.pictureBox6.Location = new System.Drawing.Point(105, 169);
 							this.pictureBox6.Name = "pictureBox6";
 							this.pictureBox6.Size = new System.Drawing.Size(93, 20);
@@ -666,18 +667,18 @@ private void ChangeCity_Resize(object sender, System.EventArgs e) {
 							{
 							portrait = true;
 							landscape = false;
-  							Bitmap strcl = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.enter-citymain480X640.jpg"));
-							this.pictureBox1.Image = strcl;
+  							Bitmap background = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.enter-citymain480X640.jpg"));
+							this.pictureBox1.Image = background;
 							this.pictureBox1.Location = new System.Drawing.Point(0, 0);
 							this.pictureBox1.Size = new System.Drawing.Size(480, 536);
-							Bitmap grdbhnext = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.selectionBtnNext480X640.jpg"));
+							Bitmap selection = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.selectionBtnNext480X640.jpg"));
 
-							this.pictureBox4.Image = grdbhnext;
+							this.pictureBox4.Image = selection;
 							this.pictureBox4.Location = new System.Drawing.Point(254, 336);
 							this.pictureBox4.Name = "pictureBox4";
 							this.pictureBox4.Size = new System.Drawing.Size(133, 28);
-							Bitmap grdnext = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.selectionBtnNext480X640ws.jpg"));
-							this.pictureBox6.Image = grdnext;
+							Bitmap button = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.selectionBtnNext480X640ws.jpg"));
+							this.pictureBox6.Image = button;
 							this.pictureBox6.Location = new System.Drawing.Point(254, 336);
 							this.pictureBox6.Name = "pictureBox6";
 							this.pictureBox6.Size = new System.Drawing.Size(133, 28);
@@ -717,8 +718,8 @@ private void ChangeCity_Resize(object sender, System.EventArgs e) {
 							
 							landscape = true;
 							portrait = false;
-							Bitmap strcl = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.change-city320X250.jpg"));
-							this.pictureBox1.Image = strcl;
+							Bitmap background = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.change-city320X250.jpg"));
+							this.pictureBox1.Image = background;
 							this.pictureBox1.Location = new System.Drawing.Point(0, 0);
 							this.pictureBox1.Size = new System.Drawing.Size(320, 250);
 							this.TextBox1.Location = new System.Drawing.Point(75, 115);
@@ -729,13 +730,13 @@ private void ChangeCity_Resize(object sender, System.EventArgs e) {
 						this.textBox2.Name = "textBox2";
 						this.textBox2.Size = new System.Drawing.Size(159, 15);
 						this.textBox2.TabIndex = 2;
-						Bitmap grdbhnext = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.landscape-change-city-selection.jpg"));
-						this.pictureBox4.Image = grdbhnext;
+						Bitmap selection = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.landscape-change-city-selection.jpg"));
+						this.pictureBox4.Image = selection;
 						this.pictureBox4.Location = new System.Drawing.Point(143, 150);
 						this.pictureBox4.Name = "pictureBox4";
 						this.pictureBox4.Size = new System.Drawing.Size(93, 20);
-						Bitmap grdnext = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.landscapechange-city-button.jpg"));
-						this.pictureBox6.Image = grdnext;
+						Bitmap button = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.landscapechange-city-button.jpg"));
+						this.pictureBox6.Image = button;
 						this.pictureBox6.Location = new System.Drawing.Point(143, 150);
 						this.pictureBox6.Name = "pictureBox6";
 						this.pictureBox6.Size = new System.Drawing.Size(93, 20);
@@ -762,17 +763,17 @@ private void ChangeCity_Resize(object sender, System.EventArgs e) {
 								{
 								portrait = true;
 								landscape = false;
-  								Bitmap strcl = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.portrait-weather-entercity.jpg"));
-								this.pictureBox1.Image = strcl;
+  								Bitmap background = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.portrait-weather-entercity.jpg"));
+								this.pictureBox1.Image = background;
 								this.pictureBox1.Location = new System.Drawing.Point(0, 0);
 								this.pictureBox1.Size = new System.Drawing.Size(227, 268);
-								Bitmap grdbhnext = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.portrait-weather-selection_.jpg"));
-								this.pictureBox4.Image = grdbhnext;
+								Bitmap selection = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.portrait-weather-selection_.jpg"));
+								this.pictureBox4.Image = selection;
 								this.pictureBox4.Location = new System.Drawing.Point(105, 169);
 								this.pictureBox4.Name = "pictureBox4";
 								this.pictureBox4.Size = new System.Drawing.Size(93, 20);
-								Bitmap grdnext = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.portrait-weather-button_07.jpg"));
-								this.pictureBox6.Image = grdnext;
+								Bitmap button = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("WeatherForecast.portrait-weather-button_07.jpg"));
+								this.pictureBox6.Image = button;
 								this.pictureBox6.Location = new System.Drawing.Point(105, 169);
 								this.pictureBox6.Name = "pictureBox6";
 								this.pictureBox6.Size = new System.Drawing.Size(93, 20);
