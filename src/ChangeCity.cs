@@ -138,7 +138,6 @@ private void timer1_Tick(object sender, System.EventArgs e) {
 
 public void scrolltext() {
           StringBuilder text = new StringBuilder(label1.Text);
-          char tmp = text[text.Length - 1];
           text.Append(text[0]);
           text.Remove(0, 1);
           label1.Text = text.ToString();

@@ -191,12 +191,12 @@ namespace WeatherForecast
 			bool isEmail = IsValidEmail(textBox5.Text);
 			
 			// Together with MaxLength 25 from the layouts, a name must be 5 to 25 characters.
-			if(!(((textBox1.Text.Length >= 5)))){
+			if(textBox1.Text.Length < 5){
 				Ureg = false;
 				MessageBox.Show("Enter minimum 5 characters in Name.");
 				textBox1.Text = "";
 			}
-			else if(!(isEmail)){
+			else if(!isEmail){
 				Ureg = false;
 				MessageBox.Show("Enter valid email address.");
 				textBox5.Text = "";
@@ -217,7 +217,7 @@ namespace WeatherForecast
 			
 			string conurl;
 			string url = Program.url + "/rmobile.asp";
-			string mob = "?ImeiNo=" + Program.imeis;
+			string imeino = "?ImeiNo=" + Program.imeis;
 			string imsino = "&ImsiNo=" + Program.imsis;
 			string fname = "&FirstName=" + Uri.EscapeDataString(textBox1.Text);
 			string email = "&EmailAddress=" + Uri.EscapeDataString(textBox5.Text);
@@ -226,7 +226,7 @@ namespace WeatherForecast
 			string oject = "&Object=Weather";
 
 			// The parameters are joined in this fixed order, and the typed fields go in escaped.
-			conurl = url + mob + imsino + fname + email + cntry + wm + oject;
+			conurl = url + imeino + imsino + fname + email + cntry + wm + oject;
 
 			try
 			{
